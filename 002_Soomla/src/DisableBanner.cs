@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Hides the shared AdMob banner on scene start unless ads were removed.
+/// </summary>
+public class DisableBanner : MonoBehaviour 
+{
+	public DisableBanner(){}	
+    void Start ()  
+    {   
+	 if(AppController.NoAds==false)
+	 {
+	   // Requires BannerAdmob to have created bannerView earlier.
+	   BannerAdmob.bannerView.Hide();
+	 }
+    }
+
+	void Update () 
+    {
+	}
+
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Requests a video ad on scene start; InterstitialVideo shows it once one is available.
+/// </summary>
+public class ShowVideo :MonoBehaviour {
+
+	bool Shown;
+	public ShowVideo(){}		
+    void Start ()  
+    {   
+	   if(AppController.NoAds==false)
+	   {
+	AppController.AdColonyShowVideo=true;
+           }
+    }
+	void Update () 
+    {
+    }
+
+}
