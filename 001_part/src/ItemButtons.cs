@@ -580,10 +580,12 @@ public class ItemButtons : MonoBehaviour
 				
 			}else{
 				
-				// The refill finishes here. IsMaking is raised and the refill object is hidden.
+				// The refill finishes here. IsMaking and IsCheck are raised, so Control checks the
+				// order, and the refill object is hidden.
 				// The timer is reset and MakingAnim is cleared so all buttons accept touches
 				// again.
 				AppController.IsMaking = true;
+				AppController.IsCheck = true;
 				
 				RespectiveObject.SetActive(false);
 				

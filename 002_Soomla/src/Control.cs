@@ -7,7 +7,7 @@ using System;
 /// combined names.
 /// </summary>
 public class Control : MonoBehaviour {
-	string ObjName;
+	string ObjName = string.Empty;
 	char[] sName;
 	
 	public static GameObject[] ActiveObjects;
