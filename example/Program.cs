@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Soomla;
 using UnityEngine;
 using UnityEngine.UI;
@@ -173,8 +174,9 @@ public static class Scenes
 	public static bool Click(string method)
 	{
 		BuyBtn buttons = EngineHost.Objects.Select(o => o.GetComponent<BuyBtn>()).FirstOrDefault(b => b != null);
-		if (buttons == null || typeof(BuyBtn).GetMethod(method) == null || (method != "ShowPop" && !buttons.gameObject.activeSelf)) return false;
-		typeof(BuyBtn).GetMethod(method).Invoke(buttons, new object[] { buttons.gameObject });
+		MethodInfo onClick = typeof(BuyBtn).GetMethod(method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+		if (buttons == null || onClick == null || (method != "ShowPop" && !buttons.gameObject.activeSelf)) return false;
+		onClick.Invoke(buttons, new object[] { buttons.gameObject });
 		EngineHost.Frame();
 		return true;
 	}
@@ -231,6 +233,6 @@ public static class Program
 		Console.WriteLine("on screen: " + string.Join(", ", EngineHost.Objects.Where(o => o.activeSelf)
 			.Select(o => o.transform.position.z == 0 ? o.name : o.name + " (z " + o.transform.position.z + ")")));
 		Console.WriteLine("stock: " + string.Join(", ", Scenes.Items.Select(n => n + " " + typeof(AppController).GetField(n).GetValue(null))));
-		Console.WriteLine("coins: " + PlayerPrefs.GetInt("TotalScore"));
+		Console.WriteLine("coins: " + PlayerPrefs.GetInt("TotalScore") + ", camera aspect: " + Camera.main.aspect.ToString("0.###"));
 	}
 }
