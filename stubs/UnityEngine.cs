@@ -166,8 +166,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				GameObject o = GameObject.FindGameObjectsWithTag("MainCamera").FirstOrDefault(g => g.GetComponent<Camera>() != null);
-				return o == null ? null : o.GetComponent<Camera>();
+				return GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 			}
 		}
 	}
@@ -288,14 +287,14 @@ namespace UnityEngine
 			GameObject[] now = objects.ToArray();
 			foreach (GameObject o in now)
 				foreach (Component c in o.components.ToArray())
-					if (o.activeSelf && objects.Contains(o) && !c.started)
+					if (o.activeSelf && !c.started)
 					{
 						c.started = true;
 						Call(c, "Start");
 					}
 			foreach (GameObject o in now)
 				foreach (Component c in o.components.ToArray())
-					if (o.activeSelf && objects.Contains(o) && c.started)
+					if (o.activeSelf && c.started)
 						Call(c, "Update");
 		}
 
@@ -317,6 +316,7 @@ namespace UnityEngine
 			if (Cleared != null) Cleared();
 		}
 
+		// A destroyed object stays inactive, so the frame loop passes it over.
 		static void Destroy(GameObject o)
 		{
 			o.SetActive(false);
