@@ -30,7 +30,7 @@ namespace GoogleMobileAds.Api
 
 	public class BannerView
 	{
-		public event EventHandler<EventArgs> OnAdLoaded, OnAdClosed, OnAdLeavingApplication;
+		public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdClosed, OnAdLeavingApplication;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		public bool Shown { get; private set; }
 		public bool Destroyed { get; private set; }
@@ -43,6 +43,13 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request)
 		{
 			if (OnAdLoaded != null) OnAdLoaded(this, EventArgs.Empty);
+		}
+
+		// The user taps the banner and the ad opens.
+		public void Open()
+		{
+			Debug.Log("banner: opened");
+			if (OnAdOpening != null) OnAdOpening(this, EventArgs.Empty);
 		}
 
 		public void Show() { Set(!Destroyed, "shown"); }

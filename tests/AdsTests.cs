@@ -14,6 +14,9 @@ public class AdsTests : FreshRun
 		Scenes.Menu();
 		var banner = BannerAdmob.bannerView;
 		Assert.True(banner.Shown);
+		Assert.DoesNotContain("HandleAdOpened event received", EngineHost.Log);
+		banner.Open();
+		Assert.Contains("HandleAdOpened event received", EngineHost.Log);
 		Scenes.Game(10);
 		Assert.False(banner.Shown);
 		Scenes.Menu();

@@ -47,7 +47,8 @@ public class BannerAdmob: MonoBehaviour
         bannerView.OnAdLoaded += HandleAdLoaded;
         // Called when an ad request failed to load.
         bannerView.OnAdFailedToLoad += HandleAdFailedToLoad;
-        bannerView.OnAdLoaded += HandleAdOpened;
+        // Called when the user opens the banner.
+        bannerView.OnAdOpening += HandleAdOpened;
         // Called when the user returned from the app after an ad click.
         bannerView.OnAdClosed += HandleAdClosed;
         // Called when the ad click caused the user to leave the application.
