@@ -36,24 +36,21 @@ public class ItemButtons : MonoBehaviour
 		// object to -2.
 		if(AppController.Levels <= 2 || AppController.Levels == 4 || AppController.Levels == 8){
 			if(Type == 0){
-				float frontZ = -2;
 			    Vector3 position = gameObject.transform.position;
-			    position.z = frontZ;
+			    position.z = -2;
 			    gameObject.transform.position = position;
 			    
 			}
 		}else if(AppController.Levels == 3 || AppController.Levels == 5 || AppController.Levels == 9){
 			if(Type == 3){
-				float frontZ = -2;
 				Vector3 position = gameObject.transform.position;
-				position.z = frontZ;
+				position.z = -2;
 				gameObject.transform.position = position;
 			}
 		}else if(AppController.Levels == 6 || AppController.Levels == 7){
 			if(Type == 6){
-				float frontZ = -2;
 				Vector3 position = gameObject.transform.position;
-				position.z = frontZ;
+				position.z = -2;
 				gameObject.transform.position = position;
 
 			}
@@ -68,12 +65,12 @@ public class ItemButtons : MonoBehaviour
 			// Anim is only set here, for item buttons on those levels. The tutorial branches in
 			// Update that call Anim rely on it.
 			if(AppController.Levels <= 9) 
-				Anim = (Animator)Arrow[(AppController.Levels-1)].GetComponent(typeof(Animator));
+				Anim = Arrow[(AppController.Levels-1)].GetComponent<Animator>();
 			else
 				ColliderObject.SetActive(false);
 		}
 
-		// Refill duration in seconds: 1 when Pallet is above zero, otherwise 3.
+		// Making time in seconds: 1 when Pallet is above zero, otherwise 3.
 		if(AppController.Pallet > 0)
 			EndTime = 1f;
 		else
@@ -94,7 +91,7 @@ public class ItemButtons : MonoBehaviour
 		if (Input.GetTouch(0).phase == TouchPhase.Began && !detected){
 			// The comparison only matches when this button's collider is the one OverlapPoint
 			// returns at the touch point. If another 2D collider overlaps it there, the tap can be
-			// lost. A running refill, game over or pause blocks every button.
+			// lost. A running make, game over or pause blocks every button.
 			if(GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && !detected && !MakingAnim && !AppController.GameOver && !AppController.IsPaused){
 
 				// selection button of an item
@@ -105,14 +102,12 @@ public class ItemButtons : MonoBehaviour
 						if(AppController.isMusic)
 							AppController.ClickSound(); 
 						if(AppController.Levels <= 2){							
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							// Each Animator float is set to 1 to drive the arrow's transition to
@@ -121,27 +116,23 @@ public class ItemButtons : MonoBehaviour
 							Anim.SetFloat("1_1To1_2",1f);
 							
 						}else if(AppController.Levels == 4){							
-							float nextZ = -2;
 							Vector3 nextPosition = FirstNext.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							FirstNext.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							Anim.SetFloat("1_1To4_1",1f);
 							
 						}else if(AppController.Levels == 8){							
-							float nextZ = -2;
 							Vector3 nextPosition = SecondNext.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							SecondNext.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							Anim.SetFloat("3_1To8_1",1f);
@@ -167,9 +158,8 @@ public class ItemButtons : MonoBehaviour
 							// the last item of each tutorial level.
 							ColliderObject.SetActive(false);
 							
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 							
 							Arrow[(AppController.Levels-1)].SetActive(false);
@@ -185,41 +175,35 @@ public class ItemButtons : MonoBehaviour
 						if(AppController.isMusic)
 							AppController.ClickSound(); 
 						if(AppController.Levels == 3){							
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							
 							Anim.SetFloat("3_1To1_2",1f);
 						}else if(AppController.Levels == 5){						
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 
 							Anim.SetFloat("3_1To4_1",1f);
 
 						}else if(AppController.Levels == 9){						
-							float nextZ = -2;
 							Vector3 nextPosition = FirstNext.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							FirstNext.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							Anim.SetFloat("3_1To9_1",1f);
@@ -234,23 +218,20 @@ public class ItemButtons : MonoBehaviour
 							// Level 4 ends on this scoop, so its arrow is hidden here.
 							Arrow[(AppController.Levels-1)].SetActive(false);
 							
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 							
 							ColliderObject.SetActive(false);
 							SkipButton.SetActive(false);
 							
 						}else if(AppController.Levels == 6){						
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							
@@ -264,9 +245,8 @@ public class ItemButtons : MonoBehaviour
 							}else{
 								ColliderObject.SetActive(false);
 								
-								float backZ = 0;
 								Vector3 backPosition = gameObject.transform.position;
-								backPosition.z = backZ;
+								backPosition.z = 0;
 								gameObject.transform.position = backPosition;
 								
 								Arrow[(AppController.Levels-1)].SetActive(false);
@@ -281,14 +261,12 @@ public class ItemButtons : MonoBehaviour
 						if(AppController.isMusic)
 							AppController.ClickSound(); 
 						if(AppController.Levels == 9){						
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 							
 							Anim.SetFloat("9_1To2_1",1f);
@@ -301,27 +279,23 @@ public class ItemButtons : MonoBehaviour
 						if(AppController.isMusic)
 							AppController.ClickSound(); 
 						if(AppController.Levels == 6){						
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 							
 							Anim.SetFloat("6_1To4_1",1f);
 							
 						}else if(AppController.Levels == 7){						
-							float nextZ = -2;
 							Vector3 nextPosition = FirstNext.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							FirstNext.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							
@@ -337,36 +311,31 @@ public class ItemButtons : MonoBehaviour
 							
 							ColliderObject.SetActive(false);
 							
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							Arrow[(AppController.Levels-1)].SetActive(false);
 							SkipButton.SetActive(false);
 							
 						}else if(AppController.Levels == 2 || AppController.Levels == 3){							
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							Anim.SetFloat("1_2To2_1",1f);
 							
 						}else if(AppController.Levels == 5){							
-							float nextZ = -2;
 							Vector3 nextPosition = FirstNext.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							FirstNext.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							Anim.SetFloat("4_1To5_1",1f);
@@ -379,14 +348,12 @@ public class ItemButtons : MonoBehaviour
 						if(AppController.isMusic)
 							AppController.ClickSound(); 
 						if(AppController.Levels == 8){
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							
@@ -408,14 +375,12 @@ public class ItemButtons : MonoBehaviour
 						// Cream and topping buttons play no click sound, unlike cones and scoops.
 						if(AppController.Levels == 6){
 							
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							
@@ -434,23 +399,20 @@ public class ItemButtons : MonoBehaviour
 							
 							Arrow[(AppController.Levels-1)].SetActive(false);
 							
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 							
 							ColliderObject.SetActive(false);
 							SkipButton.SetActive(false);
 							
 						}else if(AppController.Levels == 6){							
-							float nextZ = -2;
 							Vector3 nextPosition = NextObject.transform.position;
-							nextPosition.z = nextZ;
+							nextPosition.z = -2;
 							NextObject.transform.position = nextPosition;
 
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							// Clear the earlier 4_1To6_2 parameter before setting the next one, so
@@ -466,9 +428,8 @@ public class ItemButtons : MonoBehaviour
 							
 							ColliderObject.SetActive(false);
 							
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 
 							Arrow[(AppController.Levels-1)].SetActive(false);
@@ -482,9 +443,8 @@ public class ItemButtons : MonoBehaviour
 						if(AppController.Levels == 8){
 							
 							ColliderObject.SetActive(false);
-							float ownZ = 0;
 							Vector3 ownPosition = gameObject.transform.position;
-							ownPosition.z = ownZ;
+							ownPosition.z = 0;
 							gameObject.transform.position = ownPosition;
 							
 							Arrow[(AppController.Levels-1)].SetActive(false);
@@ -514,34 +474,24 @@ public class ItemButtons : MonoBehaviour
 					
 					
 					// Pressed look: scale shrinks to 0.9 and returns to 1 when the touch ends.
-					float pressedX = 0.9f;
-					Vector3 scaleX = gameObject.transform.localScale;
-					scaleX.x = pressedX;
-					gameObject.transform.localScale = scaleX;
-
-					float pressedY = 0.9f;
-					Vector3 scaleY = gameObject.transform.localScale;
-					scaleY.y = pressedY;
-					gameObject.transform.localScale = scaleY;
+					Vector3 scale = gameObject.transform.localScale;
+					scale.x = 0.9f;
+					scale.y = 0.9f;
+					gameObject.transform.localScale = scale;
 
 					
 					
 				}else if(btnType == 2){
 					if(AppController.isMusic)
-						((AudioSource)gameObject.GetComponent(typeof(AudioSource))).Play(); 
+						gameObject.GetComponent<AudioSource>().Play(); 
 					
-					float pressedX = 0.9f;
-					Vector3 scaleX = gameObject.transform.localScale;
-					scaleX.x = pressedX;
-					gameObject.transform.localScale = scaleX;
-
-					float pressedY = 0.9f;
-					Vector3 scaleY = gameObject.transform.localScale;
-					scaleY.y = pressedY;
-					gameObject.transform.localScale = scaleY;
+					Vector3 scale = gameObject.transform.localScale;
+					scale.x = 0.9f;
+					scale.y = 0.9f;
+					gameObject.transform.localScale = scale;
 
 					
-					// Starts the refill timer handled at the end of Update and blocks all buttons
+					// Starts the making timer handled at the end of Update and blocks all buttons
 					// until it finishes.
 					MakingAnim = true;
 					
@@ -557,31 +507,26 @@ public class ItemButtons : MonoBehaviour
 		if (Input.GetTouch(0).phase == TouchPhase.Ended || Input.GetTouch(0).phase == TouchPhase.Canceled)
 			if(detected){
 				
-				float releasedX = 1;
-				Vector3 scaleX = gameObject.transform.localScale;
-				scaleX.x = releasedX;
-				gameObject.transform.localScale = scaleX;
-
-				float releasedY = 1;
-				Vector3 scaleY = gameObject.transform.localScale;
-				scaleY.y = releasedY;
-				gameObject.transform.localScale = scaleY;
+				Vector3 scale = gameObject.transform.localScale;
+				scale.x = 1;
+				scale.y = 1;
+				gameObject.transform.localScale = scale;
 
 				detected = false;
 			}
 		}
 		
-		if(MakingAnim && btnType == 2){ // the refill button
+		if(MakingAnim && btnType == 2){ // the Make button
 			// Because the test uses <=, time keeps accumulating until it passes EndTime. For
 			// example, with EndTime 3 at 60 frames per second this takes about 181 frames before
-			// the refill completes.
-			if(CurTime <= EndTime ){ // refill time
-				CurTime += Time.deltaTime*1;
+			// making completes.
+			if(CurTime <= EndTime ){ // making time
+				CurTime += Time.deltaTime;
 				
 			}else{
 				
-				// The refill finishes here. IsMaking and IsCheck are raised, so Control checks the
-				// order, and the refill object is hidden.
+				// Making finishes here. IsMaking and IsCheck are raised, so Control checks the
+				// order, and the making object is hidden.
 				// The timer is reset and MakingAnim is cleared so all buttons accept touches
 				// again.
 				AppController.IsMaking = true;
