@@ -8,7 +8,6 @@ public class BannerAdmob: MonoBehaviour
 { 
   public static BannerView bannerView;
   
-	public BannerAdmob(){}
 	private void Awake()
 	{     
     if(AppController.adMobCall)
@@ -60,7 +59,7 @@ public class BannerAdmob: MonoBehaviour
     // Returns an ad request with a test device.
     private AdRequest createAdRequest()
     {
-        return new AdRequest.Builder().AddTestDevice("TEST_DEVICE_ID").Build();;
+        return new AdRequest.Builder().AddTestDevice("TEST_DEVICE_ID").Build();
     }
 
     #region Banner callback handlers

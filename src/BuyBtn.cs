@@ -6,7 +6,6 @@ using Soomla.Store;
 /// </summary>
 public class BuyBtn : MonoBehaviour {
 
-	public BuyBtn(){}
 	public void NoAdsBtn(GameObject respective)
 	{
 		// Ids here must match the ids in StoreAssets and the cases in

@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class DisableBanner : MonoBehaviour 
 {
-	public DisableBanner(){}	
     void Start ()  
     {   
 	 if(AppController.NoAds==false)

@@ -6,7 +6,6 @@ using UnityEngine;
 public class GAScreenLog : MonoBehaviour 
 {
   public string screenName;
-  public GAScreenLog(){}
     void Start ()  
     {     
        GoogleAnalytics.instance.LogScreen(screenName);

@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class InterstitialVideo : MonoBehaviour
 {
-  public InterstitialVideo(){}
     public void Start()
     {
 	DontDestroyOnLoad(gameObject);

@@ -19,7 +19,7 @@ public class OpenPop : MonoBehaviour {
 						
 						// The popup opens only on the touch's Began phase, so holding a finger
 						// does not reopen it each frame.
-						if (Input.GetTouch (0).phase == TouchPhase.Began && detected==false && gameObject.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPosWorld2D) && detected==false)
+						if (Input.GetTouch (0).phase == TouchPhase.Began && detected==false && gameObject.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPosWorld2D))
 								{
 									respective.SetActive(true);
 									AppController.PopActive = true;

@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class ShowBanner : MonoBehaviour 
 {
-	public ShowBanner(){}	
     void Start ()  
     {   
 	 if(AppController.NoAds==false)

@@ -6,7 +6,6 @@ using UnityEngine;
 public class ShowVideo :MonoBehaviour {
 
 	bool Shown;
-	public ShowVideo(){}		
     void Start ()  
     {   
 	   if(AppController.NoAds==false)

@@ -8,7 +8,6 @@ namespace Soomla{
 /// </summary>
 public class InitializeSoomla : MonoBehaviour {
 
-	public InitializeSoomla(){}
 	public void Start () 
 	{
 		// Subscribed before Initialize so the initialized event is not missed.
