@@ -3,7 +3,7 @@ using Soomla.Store;
 using UnityEngine;
 using Xunit;
 
-// J9 to J14: banner, interstitial, video, offer wall, screen analytics and 16:9 framing.
+// Banner, interstitial, video, offer wall, screen analytics and 16:9 framing.
 public class AdsTests : FreshRun
 {
 	static string[] Lines(string start) { return EngineHost.Log.Where(l => l.StartsWith(start)).ToArray(); }

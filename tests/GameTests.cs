@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// J1 to J4: picking, the level tutorials, Reset and Make, through the start's game scene.
+// Picking, the level tutorials, Reset and Make, through the start's game scene.
 public class GameTests : FreshRun
 {
 	static ItemButtons Button(string name) { return Scenes.Find(name).GetComponent<ItemButtons>(); }

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J5 to J8: the store popup, purchases through the market stand-in, the coin text, ads off.
+// The store popup, purchases through the market stand-in, the coin text, ads off.
 public class StoreTests : FreshRun
 {
 	static void Buy(string button, bool paid)
